@@ -1,0 +1,48 @@
+using System.Collections.Generic;
+
+public class Weapon_Dictionary
+{
+    public Dictionary<string, WeaponStats> Weapons = new Dictionary<string, WeaponStats>();
+
+    /// <summary>
+    /// Parses CSV text as Mod_Dictionary does: the header line and the piece after the final
+    /// newline are skipped. Columns are the name, the type, impact, puncture and slash damage,
+    /// critical chance, critical multiplier, status chance and fire rate.
+    /// </summary>
+    public Weapon_Dictionary(string file_string)
+    {
+        string[] lines = file_string.Split('\n');
+
+        for (int i = 1; i < lines.Length - 1; i++)
+        {
+            string[] pixel = lines[i].Split(',');
+            Weapons.Add(pixel[0], new WeaponStats
+            {
+                weapon_type = pixel[1],
+                impact = float.Parse(pixel[2]),
+                puncture = float.Parse(pixel[3]),
+                slash = float.Parse(pixel[4]),
+                critical_chance = float.Parse(pixel[5]),
+                critical_multiplier = float.Parse(pixel[6]),
+                status_chance = float.Parse(pixel[7]),
+                fire_rate = float.Parse(pixel[8])
+            });
+        }
+    }
+
+    public class WeaponStats
+    {
+        public string weapon_type;
+        /// <summary>
+        /// The melee combo multiplier: 4 means 400 %. Only melee weapons use it.
+        /// </summary>
+        public int combo;
+        public float impact;
+        public float puncture;
+        public float slash;
+        public float critical_chance;
+        public float critical_multiplier;
+        public float status_chance;
+        public float fire_rate;
+    }
+}
