@@ -90,6 +90,8 @@ public class DPS_Calculations
             float damage = (hit_taken * hits_per_second + hit * over_time) * critical + Cascadia_Value(status_per_second);
 
             float armour_left = armour * (1 - Heat_Armour_Effect(status_per_second, Share(hit_damage, total, "Heat"), second, duration)) * (1 - Corrosive_Effect(status_per_second, Share(hit_damage, total, "Corrosive"), second, duration));
+            // Viral multiplies the damage taken on health, Magnetic on shields. Below one proc kept
+            // up the model gives a fraction, which must not lower the damage.
             float to_health = damage * Math.Max(1, Magnetic_Viral_Effect(status_per_second, Share(hit_damage, total, "Viral"), second, duration)) * (1 - armour_left / (armour_left + 300)) * foe.health_percent;
             float to_shields = damage * Math.Max(1, Magnetic_Viral_Effect(status_per_second, Share(hit_damage, total, "Magnetic"), second, duration)) * foe.shields_percent;
 
