@@ -48,9 +48,7 @@ namespace UnityEngine
             foreach (Transform child in transform.children)
             {
                 child.gameObject.Copy(clones);
-                Transform child_copy = (Transform)clones[child];
-                child_copy.parent = transform_copy;
-                transform_copy.children.Add(child_copy);
+                transform_copy.children.Add((Transform)clones[child]);
             }
             return copy;
         }
