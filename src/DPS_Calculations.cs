@@ -72,6 +72,17 @@ public class DPS_Calculations
         float armour = foe.armour * (1 - external_strip);
         float health_and_shields = foe.health + foe.shields;
         float dealt = 0;
+        // Each type's share of the hit, the same every second.
+        float puncture = Share(hit_damage, total, "Puncture");
+        float slash = Share(hit_damage, total, "Slash");
+        float heat = Share(hit_damage, total, "Heat");
+        float electricity = Share(hit_damage, total, "Electricity");
+        float toxin = Share(hit_damage, total, "Toxin");
+        float gas = Share(hit_damage, total, "Gas");
+        float blast = Share(hit_damage, total, "Blast");
+        float corrosive = Share(hit_damage, total, "Corrosive");
+        float viral = Share(hit_damage, total, "Viral");
+        float magnetic = Share(hit_damage, total, "Magnetic");
 
         for (int second = 1; ; second++)
         {
@@ -79,21 +90,21 @@ public class DPS_Calculations
             {
                 return second - 1;
             }
-            float critical = 1 + (critical_chance + Puncture_Effect(status_per_second, Share(hit_damage, total, "Puncture"), second, duration)) * (critical_multiplier - 1);
+            float critical = 1 + (critical_chance + Puncture_Effect(status_per_second, puncture, second, duration)) * (critical_multiplier - 1);
             // Damage over time comes as multiples of the hit.
-            float over_time = Slash_Effect(status_per_second, Share(hit_damage, total, "Slash"), second, duration) * Taken(foe, "Slash")
-                + Elemental_Damage_Effect(status_per_second, Share(hit_damage, total, "Heat"), second, duration) * Taken(foe, "Heat")
-                + Elemental_Damage_Effect(status_per_second, Share(hit_damage, total, "Electricity"), second, duration) * Taken(foe, "Electricity")
-                + Elemental_Damage_Effect(status_per_second, Share(hit_damage, total, "Toxin"), second, duration) * Taken(foe, "Toxin")
-                + Gas_Damage(status_per_second, Share(hit_damage, total, "Gas"), second, duration) * Taken(foe, "Gas")
-                + Blast_Damage(status_per_second, Share(hit_damage, total, "Blast")) * Taken(foe, "Blast");
+            float over_time = Slash_Effect(status_per_second, slash, second, duration) * Taken(foe, "Slash")
+                + Elemental_Damage_Effect(status_per_second, heat, second, duration) * Taken(foe, "Heat")
+                + Elemental_Damage_Effect(status_per_second, electricity, second, duration) * Taken(foe, "Electricity")
+                + Elemental_Damage_Effect(status_per_second, toxin, second, duration) * Taken(foe, "Toxin")
+                + Gas_Damage(status_per_second, gas, second, duration) * Taken(foe, "Gas")
+                + Blast_Damage(status_per_second, blast) * Taken(foe, "Blast");
             float damage = (hit_taken * hits_per_second + hit * over_time) * critical + Cascadia_Value(status_per_second);
 
-            float armour_left = armour * (1 - Heat_Armour_Effect(status_per_second, Share(hit_damage, total, "Heat"), second, duration)) * (1 - Corrosive_Effect(status_per_second, Share(hit_damage, total, "Corrosive"), second, duration));
+            float armour_left = armour * (1 - Heat_Armour_Effect(status_per_second, heat, second, duration)) * (1 - Corrosive_Effect(status_per_second, corrosive, second, duration));
             // Viral multiplies the damage taken on health, Magnetic on shields. Below one proc kept
             // up the model gives a fraction, which must not lower the damage.
-            float to_health = damage * Math.Max(1, Magnetic_Viral_Effect(status_per_second, Share(hit_damage, total, "Viral"), second, duration)) * (1 - armour_left / (armour_left + 300)) * foe.health_percent;
-            float to_shields = damage * Math.Max(1, Magnetic_Viral_Effect(status_per_second, Share(hit_damage, total, "Magnetic"), second, duration)) * foe.shields_percent;
+            float to_health = damage * Math.Max(1, Magnetic_Viral_Effect(status_per_second, viral, second, duration)) * (1 - armour_left / (armour_left + 300)) * foe.health_percent;
+            float to_shields = damage * Math.Max(1, Magnetic_Viral_Effect(status_per_second, magnetic, second, duration)) * foe.shields_percent;
 
             if (dealt + to_health + to_shields >= health_and_shields)
             {
