@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 public class Mod_Dictionary
@@ -26,20 +27,21 @@ public class Mod_Dictionary
                 if (!string.IsNullOrEmpty(pixel[1]))
                 {
                     effect_list.Add(pixel[1]);
-                    // float.Parse uses the current culture and throws on a bad value.
-                    value_List.Add(float.Parse(pixel[2]));
+                    // Values are written with a period, so they parse the same in every culture. A bad
+                    // value throws.
+                    value_List.Add(float.Parse(pixel[2], CultureInfo.InvariantCulture));
                 }
 
                 if (!string.IsNullOrEmpty(pixel[3]))
                 {
                     effect_list.Add(pixel[3]);
-                    value_List.Add(float.Parse(pixel[4]));
+                    value_List.Add(float.Parse(pixel[4], CultureInfo.InvariantCulture));
                 }
 
                 if (!string.IsNullOrEmpty(pixel[5]))
                 {
                     effect_list.Add(pixel[5]);
-                    value_List.Add(float.Parse(pixel[6]));
+                    value_List.Add(float.Parse(pixel[6], CultureInfo.InvariantCulture));
                 }
                 // A duplicate mod name makes Dictionary.Add throw.
                 mod_list.Add(pixel[0], new ModDetails(effect_list, value_List, int.Parse(pixel[7])));

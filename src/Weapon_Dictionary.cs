@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 
 public class Weapon_Dictionary
 {
@@ -19,13 +20,13 @@ public class Weapon_Dictionary
             Weapons.Add(pixel[0], new WeaponStats
             {
                 weapon_type = pixel[1],
-                impact = float.Parse(pixel[2]),
-                puncture = float.Parse(pixel[3]),
-                slash = float.Parse(pixel[4]),
-                critical_chance = float.Parse(pixel[5]),
-                critical_multiplier = float.Parse(pixel[6]),
-                status_chance = float.Parse(pixel[7]),
-                fire_rate = float.Parse(pixel[8])
+                impact = float.Parse(pixel[2], CultureInfo.InvariantCulture),
+                puncture = float.Parse(pixel[3], CultureInfo.InvariantCulture),
+                slash = float.Parse(pixel[4], CultureInfo.InvariantCulture),
+                critical_chance = float.Parse(pixel[5], CultureInfo.InvariantCulture),
+                critical_multiplier = float.Parse(pixel[6], CultureInfo.InvariantCulture),
+                status_chance = float.Parse(pixel[7], CultureInfo.InvariantCulture),
+                fire_rate = float.Parse(pixel[8], CultureInfo.InvariantCulture)
             });
         }
     }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using Xunit;
 
@@ -15,6 +16,22 @@ public class Data_Tests
         foreach (string file in new[] { "Holder_Of_Rifle_Mods", "Holder_Of_Shotgun_Mods", "Holder_Of_Secondary_Mods", "Holder_Of_Melee_Mods" })
         {
             Assert.True(Load_File.Load_Mods(file).mod_list.Count >= 8, file);
+        }
+    }
+
+    [Fact]
+    public void Values_written_with_a_period_load_the_same_in_a_culture_with_a_decimal_comma()
+    {
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal(1.2f, Load_File.Load_Weapons("weapon_data").Weapons["Soma Prime"].impact);
+            Assert.Equal(37.5f, new Mod_Dictionary("name\nRiven,Damage,37.5,,,,,5\n").mod_list["Riven"].Values[0]);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
         }
     }
 
