@@ -16,35 +16,35 @@ public class Mod_Dictionary
 
         for (int i = 1; i < lines.Length - 1; i++)
         {
-            string[] pixel = lines[i].Split(',');
+            string[] columns = lines[i].Split(',');
             // Names stored in PlayerPrefs (marked not owned) are skipped, as are names of one
             // character or less, which drops blank lines.
-            if (!PlayerPrefs.HasKey(pixel[0]) && pixel[0].Length > 1)
+            if (!PlayerPrefs.HasKey(columns[0]) && columns[0].Length > 1)
             {
                 List<string> effect_list = new List<string>();
                 List<float> value_List = new List<float>();
                 // Skip collecting if its empty with a weird if statment
-                if (!string.IsNullOrEmpty(pixel[1]))
+                if (!string.IsNullOrEmpty(columns[1]))
                 {
-                    effect_list.Add(pixel[1]);
+                    effect_list.Add(columns[1]);
                     // Values are written with a period, so they parse the same in every culture. A bad
                     // value throws.
-                    value_List.Add(float.Parse(pixel[2], CultureInfo.InvariantCulture));
+                    value_List.Add(float.Parse(columns[2], CultureInfo.InvariantCulture));
                 }
 
-                if (!string.IsNullOrEmpty(pixel[3]))
+                if (!string.IsNullOrEmpty(columns[3]))
                 {
-                    effect_list.Add(pixel[3]);
-                    value_List.Add(float.Parse(pixel[4], CultureInfo.InvariantCulture));
+                    effect_list.Add(columns[3]);
+                    value_List.Add(float.Parse(columns[4], CultureInfo.InvariantCulture));
                 }
 
-                if (!string.IsNullOrEmpty(pixel[5]))
+                if (!string.IsNullOrEmpty(columns[5]))
                 {
-                    effect_list.Add(pixel[5]);
-                    value_List.Add(float.Parse(pixel[6], CultureInfo.InvariantCulture));
+                    effect_list.Add(columns[5]);
+                    value_List.Add(float.Parse(columns[6], CultureInfo.InvariantCulture));
                 }
                 // A duplicate mod name makes Dictionary.Add throw.
-                mod_list.Add(pixel[0], new ModDetails(effect_list, value_List, int.Parse(pixel[7])));
+                mod_list.Add(columns[0], new ModDetails(effect_list, value_List, int.Parse(columns[7])));
             }
         }
     }

@@ -16,17 +16,17 @@ public class Weapon_Dictionary
 
         for (int i = 1; i < lines.Length - 1; i++)
         {
-            string[] pixel = lines[i].Split(',');
-            Weapons.Add(pixel[0], new WeaponStats
+            string[] columns = lines[i].Split(',');
+            Weapons.Add(columns[0], new WeaponStats
             {
-                weapon_type = pixel[1],
-                impact = float.Parse(pixel[2], CultureInfo.InvariantCulture),
-                puncture = float.Parse(pixel[3], CultureInfo.InvariantCulture),
-                slash = float.Parse(pixel[4], CultureInfo.InvariantCulture),
-                critical_chance = float.Parse(pixel[5], CultureInfo.InvariantCulture),
-                critical_multiplier = float.Parse(pixel[6], CultureInfo.InvariantCulture),
-                status_chance = float.Parse(pixel[7], CultureInfo.InvariantCulture),
-                fire_rate = float.Parse(pixel[8], CultureInfo.InvariantCulture)
+                weapon_type = columns[1],
+                impact = float.Parse(columns[2], CultureInfo.InvariantCulture),
+                puncture = float.Parse(columns[3], CultureInfo.InvariantCulture),
+                slash = float.Parse(columns[4], CultureInfo.InvariantCulture),
+                critical_chance = float.Parse(columns[5], CultureInfo.InvariantCulture),
+                critical_multiplier = float.Parse(columns[6], CultureInfo.InvariantCulture),
+                status_chance = float.Parse(columns[7], CultureInfo.InvariantCulture),
+                fire_rate = float.Parse(columns[8], CultureInfo.InvariantCulture)
             });
         }
     }
