@@ -101,13 +101,13 @@ public class Cascadia_Empowered_Calc : MonoBehaviour
             Destroy(child.gameObject);
         }
         string return_string = "";
-        foreach (int in_d in index)
+        foreach (int mod_index in index)
         {
-            return_string += keyList[in_d] + "\n";
+            return_string += keyList[mod_index] + "\n";
 
             GameObject temp = Instantiate(mod_display, Text_Header.transform);
             temp.transform.SetParent(Text_Header.transform);
-            temp.transform.Find("Text (TMP)").gameObject.GetComponent<TMP_Text>().text = keyList[in_d];
+            temp.transform.Find("Text (TMP)").gameObject.GetComponent<TMP_Text>().text = keyList[mod_index];
             Vector3 temp_postition = temp.transform.position;
             temp_postition.y = height;
             temp.transform.position = temp_postition;
@@ -205,9 +205,9 @@ public class Cascadia_Empowered_Calc : MonoBehaviour
         }
         string[] test = new string[index.Length];
         int i = 0;
-        foreach (int in_d in index)
+        foreach (int mod_index in index)
         {
-            test[i] = keyList[in_d];
+            test[i] = keyList[mod_index];
             i += 1;
         }
 
@@ -226,9 +226,9 @@ public class Cascadia_Empowered_Calc : MonoBehaviour
 
         // Only one mod per fragment is allowed. The match is on substrings, so any two names
         // containing "Fury" conflict.
-        string[] list_select = new string[] { "Pressure", "Fury", "Steel", "Chamber", "Elementalist", "Hell", "Savvy", "Riven" };
+        string[] fragments = new string[] { "Pressure", "Fury", "Steel", "Chamber", "Elementalist", "Hell", "Savvy", "Riven" };
 
-        foreach (string item in list_select)
+        foreach (string item in fragments)
         {
             if (test.Count(mod => mod.Contains(item)) > 1)
             {
