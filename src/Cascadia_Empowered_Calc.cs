@@ -154,8 +154,7 @@ public class Cascadia_Empowered_Calc : MonoBehaviour
                                         {
                                             if (size == 6)
                                             {
-                                                int[] index_test_6 = new int[] { r1, r2, r3, r4, r5, r6 };
-                                                Calculate_Simulation(index_test_6, entry, high_recoil);
+                                                Calculate_Simulation(new int[] { r1, r2, r3, r4, r5, r6 }, entry, high_recoil);
                                             }
                                             else
                                             {
@@ -163,8 +162,7 @@ public class Cascadia_Empowered_Calc : MonoBehaviour
                                                 {
                                                     if (size == 7)
                                                     {
-                                                        int[] index_test_7 = new int[] { r1, r2, r3, r4, r5, r6, r7 };
-                                                        Calculate_Simulation(index_test_7, entry, high_recoil);
+                                                        Calculate_Simulation(new int[] { r1, r2, r3, r4, r5, r6, r7 }, entry, high_recoil);
                                                     }
                                                     else
                                                     {
@@ -172,8 +170,7 @@ public class Cascadia_Empowered_Calc : MonoBehaviour
                                                         {
                                                             if (size >= 8)
                                                             {
-                                                                int[] index_test = new int[] { r1, r2, r3, r4, r5, r6, r7, r8 };
-                                                                Calculate_Simulation(index_test, entry, high_recoil);
+                                                                Calculate_Simulation(new int[] { r1, r2, r3, r4, r5, r6, r7, r8 }, entry, high_recoil);
                                                             }
                                                         }
                                                     }
